@@ -1,6 +1,5 @@
 namespace Torritix.Obviria.ServiceShell.ServiceModel.Tests
 {
-   using System;
    using System.ServiceModel;
    using Xunit;
 
